@@ -115,7 +115,7 @@ namespace ZALRANEX
 
 		private void Form1_Load(object sender, EventArgs e)
 		{
-			if (!Regex.IsMatch(Application.StartupPath, "^[cdefghiCDEFGHI]:"))
+			if (!Regex.IsMatch(Application.StartupPath, "^([cdefghiCDEFGHI]:|/)"))
 			{
 				MessageBox.Show("必须将BIOS更新文件夹拷贝到本地硬盘再运行更新！", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
@@ -301,7 +301,7 @@ namespace ZALRANEX
 					RedirectStandardOutput = false,
 					RedirectStandardInput = false,
 					UseShellExecute = true,
-					Arguments = " /K " + Application.StartupPath + "\\" + rom.CmdUpdateString
+					Arguments = " /K \"" + Application.StartupPath + "\\" + rom.UpdateTools + "\" " + rom.CmdUpdateString
 				};
 				MessageBox.Show(startInfo.Arguments);
 			});
