@@ -59,7 +59,7 @@ namespace ZALRANEX.Tests
 			Registry.LocalMachine.DeleteSubKeyTree(ScsiKey, false);
 		}
 
-		private Form1 Open(string size = "1024", string checkSum = "0001FE00", string productKey = "XX-1, TB-B760", string isSaveMac = "true", bool image = true)
+		private void Open(string size = "1024", string checkSum = "0001FE00", string productKey = "XX-1, TB-B760", string isSaveMac = "true", bool image = true)
 		{
 			File.WriteAllText(Folder + "\\config.xml", "<config><UpdateTools>fptw64.exe</UpdateTools><Name>BIOS.bin</Name><Size>" + size
 				+ "</Size><IncludeMe>false</IncludeMe><IsSaveMac>" + isSaveMac + "</IsSaveMac><CheckSum>" + checkSum
@@ -75,7 +75,6 @@ namespace ZALRANEX.Tests
 			}
 			form = new Form1();
 			form.Show();
-			return form;
 		}
 
 		private T Get<T>(string name)
