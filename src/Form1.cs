@@ -1,4 +1,3 @@
-using ZALRANEX;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -6,13 +5,11 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using System.Xml.XPath;
 
 namespace ZALRANEX
 {
