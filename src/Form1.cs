@@ -140,10 +140,7 @@ namespace ZALRANEX
 			rom.XmlCheckSum = xml.Element("CheckSum").Value;
 			// Entries are trimmed only when matched. An empty ProductKey yields one empty entry,
 			// and an empty string is contained in any product name.
-			rom.ProductKeyList = xml.Element("ProductKey").Value.ToString().Split(new char[]
-			{
-				','
-			}).ToList<string>();
+			rom.ProductKeyList = xml.Element("ProductKey").Value.Split(',').ToList();
 			rom.Path = Application.StartupPath;
 			// Path must be set first, since the checksum is computed from the file under it.
 			rom.CalculateChecksum();
@@ -180,7 +177,7 @@ namespace ZALRANEX
 			{
 				FileInfo fileInfo = new FileInfo(Application.StartupPath + "\\" + rom.Name);
 				// The image length must equal the configured Size exactly, in bytes.
-				if (fileInfo.Length != (long)rom.Size)
+				if (fileInfo.Length != rom.Size)
 				{
 					txtRomSize.BackColor = Color.Tomato;
 					lblPromptMessage.Text = "BIOS文件大小不匹配！";
@@ -271,15 +268,7 @@ namespace ZALRANEX
 					RedirectStandardOutput = false,
 					RedirectStandardInput = false,
 					UseShellExecute = true,
-					Arguments = string.Concat(new string[]
-					{
-						" /K \"",
-						Application.StartupPath,
-						"\\",
-						rom.UpdateTools,
-						"\" ",
-						rom.CmdUpdateString
-					})
+					Arguments = " /K \"" + Application.StartupPath + "\\" + rom.UpdateTools + "\" " + rom.CmdUpdateString
 				};
 				Process.Start(startInfo);
 			});
