@@ -191,17 +191,17 @@ namespace ZALRANEX
 				lblPromptMessage.Text = "BIOS文件校验和不匹配，文件可能已经损坏";
 				return;
 			}
-			bool flag = false;
-			foreach (string text in rom.ProductKeyList)
+			bool matched = false;
+			foreach (string key in rom.ProductKeyList)
 			{
 				// Case-sensitive substring match against the product name or the BIOS version; one
 				// hit among the keys is enough.
-				if (Board.Product.Contains(text.Trim()) || Board.BiosVersion.Contains(text.Trim()))
+				if (Board.Product.Contains(key.Trim()) || Board.BiosVersion.Contains(key.Trim()))
 				{
-					flag = true;
+					matched = true;
 				}
 			}
-			if (flag)
+			if (matched)
 			{
 				lblPromptMessage.Text = rom.GetUpdateString();
 				lblPromptMessage.ForeColor = Color.Green;
@@ -225,14 +225,13 @@ namespace ZALRANEX
 		{
 			try
 			{
-				Assembly executingAssembly = Assembly.GetExecutingAssembly();
-				BufferedStream manifestStream = new BufferedStream(executingAssembly.GetManifestResourceStream(resource));
+				BufferedStream manifestStream = new BufferedStream(Assembly.GetExecutingAssembly().GetManifestResourceStream(resource));
 				FileStream fileStream = new FileStream(path, FileMode.Create);
-				byte[] array = new byte[1024];
-				int num;
-				while ((num = manifestStream.Read(array, 0, array.Length)) > 0)
+				byte[] buffer = new byte[1024];
+				int count;
+				while ((count = manifestStream.Read(buffer, 0, buffer.Length)) > 0)
 				{
-					fileStream.Write(array, 0, num);
+					fileStream.Write(buffer, 0, count);
 				}
 				fileStream.Flush();
 				fileStream.Close();
