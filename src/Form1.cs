@@ -138,8 +138,7 @@ namespace ZALRANEX
 			rom.IncludeMe = xml.Element("IncludeMe").Value == "true";
 			rom.IsSaveMac = xml.Element("IsSaveMac").Value == "true";
 			rom.XmlCheckSum = xml.Element("CheckSum").Value;
-			// Entries are trimmed only when matched. An empty ProductKey yields one empty entry,
-			// and an empty string is contained in any product name.
+			// Entries are trimmed only when matched, and an empty entry matches nothing.
 			rom.ProductKeyList = xml.Element("ProductKey").Value.Split(',').ToList();
 			rom.Path = Application.StartupPath;
 			// Path must be set first, since the checksum is computed from the file under it.
@@ -194,9 +193,9 @@ namespace ZALRANEX
 			bool matched = false;
 			foreach (string key in rom.ProductKeyList)
 			{
-				// Case-sensitive substring match against the product name or the BIOS version; one
-				// hit among the keys is enough.
-				if (Board.Product.Contains(key.Trim()) || Board.BiosVersion.Contains(key.Trim()))
+				// Case-sensitive substring match of a non-empty key against the product name or the
+				// BIOS version; one hit among the keys is enough.
+				if (key.Trim() != "" && (Board.Product.Contains(key.Trim()) || Board.BiosVersion.Contains(key.Trim())))
 				{
 					matched = true;
 				}
@@ -225,19 +224,22 @@ namespace ZALRANEX
 		{
 			try
 			{
-				BufferedStream manifestStream = new BufferedStream(Assembly.GetExecutingAssembly().GetManifestResourceStream(resource));
-				FileStream fileStream = new FileStream(path, FileMode.Create);
-				byte[] buffer = new byte[1024];
-				int count;
-				while ((count = manifestStream.Read(buffer, 0, buffer.Length)) > 0)
+				using (BufferedStream manifestStream = new BufferedStream(Assembly.GetExecutingAssembly().GetManifestResourceStream(resource)))
+				using (FileStream fileStream = new FileStream(path, FileMode.Create))
 				{
-					fileStream.Write(buffer, 0, count);
+					byte[] buffer = new byte[1024];
+					int count;
+					while ((count = manifestStream.Read(buffer, 0, buffer.Length)) > 0)
+					{
+						fileStream.Write(buffer, 0, count);
+					}
+					fileStream.Flush();
 				}
-				fileStream.Flush();
-				fileStream.Close();
 			}
 			catch (Exception)
 			{
+				// A partly written tool must not pass the existence check that follows.
+				File.Delete(path);
 			}
 		}
 

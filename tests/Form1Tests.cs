@@ -115,6 +115,9 @@ namespace ZALRANEX.Tests
 			Open(productKey: "XX-1,TB-H610");
 			Assert.AreEqual("主板和BIOS更新文件不匹配！", Text("lblPromptMessage"));
 			Assert.IsFalse(Get<Button>("btnUpdate").Enabled);
+			Open(productKey: "XX-1, ");
+			Assert.AreEqual("主板和BIOS更新文件不匹配！", Text("lblPromptMessage"));
+			Assert.IsFalse(Get<Button>("btnUpdate").Enabled);
 		}
 
 		[Test]
